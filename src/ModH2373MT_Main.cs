@@ -2,7 +2,10 @@ using System;
 using System.Data;
 using System.Data.Common;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
+using GrapeCity.ActiveReports.Viewer.Win;
+using Npgsql;
 using clsCLASS;
 using clsCommDB;
 using clsSNAME;
@@ -437,6 +440,218 @@ namespace H2373MT
                 strNm = drRow["NM"].ToString();
             }
             return strNm;
+        }
+
+        [STAThread]
+        public static void Main()
+        {
+            //***********************************************************************
+            //*  名　　称：　メイン
+            //*  処 理 概要：　　設定を読み、データベースに接続し、マスタを読み込んで
+            //*                  プリント範囲画面を開く
+            //***********************************************************************
+            gSubIni読込(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, gstrName + ".ini"));
+            mcnnMate = new NpgsqlConnection(gstrIniオラクル);
+            mcnnMate.Open();
+            gSubMaster読込();
+            gSub画面設定();
+            Application.Run(gFrmプリント範囲);
+            mcnnMate.Close();
+        }
+
+        public static void gSubIni読込(string strPath)
+        {
+            //***********************************************************************
+            //*  名　　称：　設定ファイル読込
+            //*  処 理 概要：　　KEY=値 の行から使用する設定を読み込む
+            //*  引　　数：　　strPath：設定ファイル
+            //***********************************************************************
+            foreach (string strLine in File.ReadAllLines(strPath))
+            {
+                int intPos = strLine.IndexOf('=');
+                if (intPos < 0 || strLine.StartsWith(";"))
+                {
+                    continue;
+                }
+                string strValue = strLine.Substring(intPos + 1).Trim();
+                switch (strLine.Substring(0, intPos).Trim().ToUpper())
+                {
+                    case "ORACLE":
+                        gstrIniオラクル = strValue;
+                        break;
+                    case "TOTALPAGE":
+                        gintIniTotalPage = int.Parse(strValue);
+                        break;
+                }
+            }
+        }
+
+        public static DataTable gFncDataTable(string strSQL, params object[] objPara)
+        {
+            //***********************************************************************
+            //*  名　　称：　データ取得
+            //*  処 理 概要：　　SQL を実行して結果を DataTable で返す
+            //*  引　　数：　　strSQL：SQL(パラメータは @p1, @p2 …)　objPara：パラメータ値
+            //***********************************************************************
+            DataTable dtb = new DataTable();
+            using (DbCommand cmd = mcnnMate.CreateCommand())
+            {
+                cmd.CommandText = strSQL;
+                for (int i = 0; i < objPara.Length; i++)
+                {
+                    DbParameter prm = cmd.CreateParameter();
+                    prm.ParameterName = "p" + (i + 1);
+                    prm.Value = objPara[i];
+                    cmd.Parameters.Add(prm);
+                }
+                using (DbDataReader rdr = cmd.ExecuteReader())
+                {
+                    dtb.Load(rdr);
+                }
+            }
+            return dtb;
+        }
+
+        public static void gSubMaster読込()
+        {
+            //***********************************************************************
+            //*  名　　称：　マスタ読込
+            //*  処 理 概要：　　店舗・クラスマスタをコードをキーに読み込み、
+            //*                  プリント範囲画面に渡す(名称検索用)
+            //***********************************************************************
+            gdtbTenpo = gFncDataTable("SELECT TENPO, NM FROM TENPO_MST ORDER BY TENPO");
+            gdtbTenpo.PrimaryKey = new[] { gdtbTenpo.Columns["TENPO"] };
+            gdtbClass = gFncDataTable("SELECT CLASS, NM FROM CLASS_MST ORDER BY CLASS");
+            gdtbClass.PrimaryKey = new[] { gdtbClass.Columns["CLASS"] };
+            gFrmプリント範囲.gdtbTenpo = gdtbTenpo;
+            gFrmプリント範囲.gdtbClass = gdtbClass;
+        }
+
+        public static void gSub画面設定()
+        {
+            //***********************************************************************
+            //*  名　　称：　プリント範囲画面設定
+            //*  処 理 概要：　　範囲(店舗・開始年月)、ラジオボタン、コマンドを設定して
+            //*                  プリント範囲画面を作る
+            //***********************************************************************
+            gHeaderTitle = "売上予算達成率表";
+            gudt項目Data[C_店舗] = new Frmプリント範囲.mFrmプリント範囲.項目 { mstr名称 = "店舗", mstrFrom = "0", mstrTo = "99998" };
+            gudt項目Data[C_年月] = new Frmプリント範囲.mFrmプリント範囲.項目 { mstr名称 = "年月", mstrFrom = DateTime.Today.AddMonths(-11).ToString("yyyyMM") };
+            gudtラジオボックス項目Data[C_ラジオ1] = new Frmプリント範囲.mFrmプリント範囲.チェックボックス項目 { mstrTitle = "用紙", mstrchkNm1 = "Ａ４横", mstrchkNm2 = "Ａ４縦", mintChk = 1 };
+            gudtラジオボックス項目Data[C_ラジオ2] = new Frmプリント範囲.mFrmプリント範囲.チェックボックス項目 { mstrTitle = "推移", mstrchkNm1 = "売上推移", mstrchkNm2 = "予算推移", mstrchkNm3 = "達成率推移", mstrchkNm4 = "１１ヶ月推移", mintChk = 1 };
+            gudtラジオボックス項目Data[C_ラジオ3] = new Frmプリント範囲.mFrmプリント範囲.チェックボックス項目 { mstrTitle = "達成率", mstrchkNm1 = "実績／予算", mstrchkNm2 = "予算／実績", mintChk = 1 };
+            gudtCommandData[0] = new Frmプリント範囲.mFrmプリント範囲.Command項目 { mstr名称 = "終了", mintFkey = C_F終了 };
+            gudtCommandData[1] = new Frmプリント範囲.mFrmプリント範囲.Command項目 { mstr名称 = "表示", mintFkey = C_F印刷 };
+            gFrmプリント範囲.Text = gstrPGMID + " " + gHeaderTitle;
+            gFrmプリント範囲.mSub画面設定(gudt項目Data, gudtラジオボックス項目Data, gudtCommandData, gcntFP);
+            gFrmプリント範囲.CommandClick += gSubCommand処理;
+        }
+
+        public static void gSubCommand処理(int intKey)
+        {
+            //***********************************************************************
+            //*  名　　称：　コマンド処理
+            //*  処 理 概要：　　表示(Ｆ５)でプレビュー、終了(Ｆ１)で画面を閉じる
+            //*  引　　数：　　intKey：押されたＦキー
+            //***********************************************************************
+            if (intKey == C_F終了)
+            {
+                gFrmプリント範囲.Close();
+            }
+            else if (intKey == C_F印刷)
+            {
+                RptH2373MT_Out rpt = gFnc帳票作成();
+                using (Form frm = new Form { Text = gstrPGMID + " " + gHeaderTitle, Width = 1200, Height = 800 })
+                {
+                    frm.Controls.Add(new Viewer { Dock = DockStyle.Fill, Document = rpt.Document });
+                    frm.ShowDialog(gFrmプリント範囲);
+                }
+            }
+        }
+
+        public static RptH2373MT_Out gFnc帳票作成()
+        {
+            //***********************************************************************
+            //*  名　　称：　帳票作成
+            //*  処 理 概要：　　選択を保存し、列見出しとデータを作って帳票を実行する
+            //*  戻 り 値：　　実行した帳票
+            //***********************************************************************
+            gintRbn1_type = gudtラジオボックス項目Data[C_ラジオ1].mintChk;
+            gintRbn2_type = gudtラジオボックス項目Data[C_ラジオ2].mintChk;
+            gintRbn3_type = gudtラジオボックス項目Data[C_ラジオ3].mintChk;
+            gintRbnFlag1 = gintRbn1_type;
+            gint推移Type = gintRbn2_type;
+            gintRituType = gintRbn3_type == 2 ? 9999 : 1;
+            DateTime dtmStart = DateTime.ParseExact(gudt項目Data[C_年月].mstrFrom, "yyyyMM", null);
+            gudt項目Data[C_年月].mstrTo = dtmStart.AddMonths(11).ToString("yyyyMM");
+            gSubヘッダー設定(dtmStart);
+            gSubMainData取得(int.Parse(gudt項目Data[C_店舗].mstrFrom), int.Parse(gudt項目Data[C_店舗].mstrTo), dtmStart);
+            RptH2373MT_Out rpt = new RptH2373MT_Out();
+            rpt.Run();
+            return rpt;
+        }
+
+        public static void gSubヘッダー設定(DateTime dtmStart)
+        {
+            //***********************************************************************
+            //*  名　　称：　列見出し設定
+            //*  処 理 概要：　　開始年月から 12ヶ月の月(下段)と年(上段)、合計を設定する
+            //*  引　　数：　　dtmStart：開始年月
+            //***********************************************************************
+            ref 帳票ヘッダー項目 udtH = ref gudt帳票ヘッダー項目Data[C_ヘッダー1];
+            ref 帳票ヘッダー項目 udtS = ref gudt帳票ヘッダー項目Data[C_ヘッダー2];
+            udtH.mstrHeaderNm1 = dtmStart.AddMonths(0).ToString("MM月");
+            udtH.mstrHeaderNm2 = dtmStart.AddMonths(1).ToString("MM月");
+            udtH.mstrHeaderNm3 = dtmStart.AddMonths(2).ToString("MM月");
+            udtH.mstrHeaderNm4 = dtmStart.AddMonths(3).ToString("MM月");
+            udtH.mstrHeaderNm5 = dtmStart.AddMonths(4).ToString("MM月");
+            udtH.mstrHeaderNm6 = dtmStart.AddMonths(5).ToString("MM月");
+            udtH.mstrHeaderNm7 = dtmStart.AddMonths(6).ToString("MM月");
+            udtH.mstrHeaderNm8 = dtmStart.AddMonths(7).ToString("MM月");
+            udtH.mstrHeaderNm9 = dtmStart.AddMonths(8).ToString("MM月");
+            udtH.mstrHeaderNm10 = dtmStart.AddMonths(9).ToString("MM月");
+            udtH.mstrHeaderNm11 = dtmStart.AddMonths(10).ToString("MM月");
+            udtH.mstrHeaderNm12 = dtmStart.AddMonths(11).ToString("MM月");
+            udtH.mstrHeaderNm13 = "合計";
+            udtS.mstrHeaderNm1 = dtmStart.AddMonths(0).ToString("yyyy年");
+            udtS.mstrHeaderNm2 = dtmStart.AddMonths(1).ToString("yyyy年");
+            udtS.mstrHeaderNm3 = dtmStart.AddMonths(2).ToString("yyyy年");
+            udtS.mstrHeaderNm4 = dtmStart.AddMonths(3).ToString("yyyy年");
+            udtS.mstrHeaderNm5 = dtmStart.AddMonths(4).ToString("yyyy年");
+            udtS.mstrHeaderNm6 = dtmStart.AddMonths(5).ToString("yyyy年");
+            udtS.mstrHeaderNm7 = dtmStart.AddMonths(6).ToString("yyyy年");
+            udtS.mstrHeaderNm8 = dtmStart.AddMonths(7).ToString("yyyy年");
+            udtS.mstrHeaderNm9 = dtmStart.AddMonths(8).ToString("yyyy年");
+            udtS.mstrHeaderNm10 = dtmStart.AddMonths(9).ToString("yyyy年");
+            udtS.mstrHeaderNm11 = dtmStart.AddMonths(10).ToString("yyyy年");
+            udtS.mstrHeaderNm12 = dtmStart.AddMonths(11).ToString("yyyy年");
+            udtS.mstrHeaderNm13 = "";
+        }
+
+        public static void gSubMainData取得(int intTenpoFrom, int intTenpoTo, DateTime dtmStart)
+        {
+            //***********************************************************************
+            //*  名　　称：　メインデータ取得
+            //*  処 理 概要：　　店舗範囲の店舗・クラス毎に開始年月から 12ヶ月の数量・売上・
+            //*                  予算と合計を取得し、続けて全店のクラス毎(店舗 99999)を取得する
+            //*  引　　数：　　intTenpoFrom/To：店舗範囲　dtmStart：開始年月(1ヶ月目)
+            //*  処理説明：    売上か予算のある行のみ、店舗・クラス順
+            //***********************************************************************
+            string strCols = "";
+            for (int intM = 1; intM <= 12; intM++)
+            {
+                foreach (string strItem in new[] { "KOSU", "DKEI", "YOSAN" })
+                {
+                    strCols += ", SUM(CASE WHEN N = " + intM + " THEN " + strItem + " ELSE 0 END) AS " + strItem + "_" + intM;
+                }
+            }
+            gdtbMain = gFncDataTable("SELECT COALESCE(TENPO, 99999) AS TENPO, CLASS" + strCols
+                + ", SUM(KOSU) AS KOSU, SUM(DKEI) AS DKEI, SUM(YOSAN) AS YOSAN"
+                + " FROM (SELECT TENPO, CLASS, KOSU, DKEI, YOSAN, YM / 100 * 12 + YM % 100 - @p3 + 1 AS N"
+                + " FROM URIAGE_YOSAN WHERE TENPO BETWEEN @p1 AND @p2) U"
+                + " WHERE N BETWEEN 1 AND 12 GROUP BY GROUPING SETS ((TENPO, CLASS), (CLASS))"
+                + " HAVING SUM(DKEI) <> 0 OR SUM(YOSAN) <> 0 ORDER BY 1, 2",
+                intTenpoFrom, intTenpoTo, dtmStart.Year * 12 + dtmStart.Month);
         }
 
     }

@@ -311,6 +311,53 @@ namespace H2373MT
 		}
 
 
+		private void GrpFTENPO_Format(object sender, System.EventArgs e)
+		{
+			//***********************************************************************
+			//*  名　　称：　店舗計の達成率を設定する
+			//*　関 数 名：　GrpFTENPO_Format
+			//*  処 理 概要：　　店舗の売上合計と予算合計から達成率を求める
+			//*  引　　数：　　Nothing
+			//*  戻 り 値：　　Nothing
+			//*  処理説明：    明細と同じく、どちらか０は空白、率タイプ 9999 は予算／売上
+			//***********************************************************************
+			txtTENPO_TASSEI_1.Text = fnc達成率(txtTENPO_URKEI_1.Text, txtTENPO_YOSAN_1.Text);
+			txtTENPO_TASSEI_2.Text = fnc達成率(txtTENPO_URKEI_2.Text, txtTENPO_YOSAN_2.Text);
+			txtTENPO_TASSEI_3.Text = fnc達成率(txtTENPO_URKEI_3.Text, txtTENPO_YOSAN_3.Text);
+			txtTENPO_TASSEI_4.Text = fnc達成率(txtTENPO_URKEI_4.Text, txtTENPO_YOSAN_4.Text);
+			txtTENPO_TASSEI_5.Text = fnc達成率(txtTENPO_URKEI_5.Text, txtTENPO_YOSAN_5.Text);
+			txtTENPO_TASSEI_6.Text = fnc達成率(txtTENPO_URKEI_6.Text, txtTENPO_YOSAN_6.Text);
+			txtTENPO_TASSEI_7.Text = fnc達成率(txtTENPO_URKEI_7.Text, txtTENPO_YOSAN_7.Text);
+			txtTENPO_TASSEI_8.Text = fnc達成率(txtTENPO_URKEI_8.Text, txtTENPO_YOSAN_8.Text);
+			txtTENPO_TASSEI_9.Text = fnc達成率(txtTENPO_URKEI_9.Text, txtTENPO_YOSAN_9.Text);
+			txtTENPO_TASSEI_10.Text = fnc達成率(txtTENPO_URKEI_10.Text, txtTENPO_YOSAN_10.Text);
+			txtTENPO_TASSEI_11.Text = fnc達成率(txtTENPO_URKEI_11.Text, txtTENPO_YOSAN_11.Text);
+			txtTENPO_TASSEI_12.Text = fnc達成率(txtTENPO_URKEI_12.Text, txtTENPO_YOSAN_12.Text);
+			txtTENPO_TASSEI.Text = fnc達成率(txtTENPO_URKEI.Text, txtTENPO_YOSAN.Text);
+		}
+
+		private static string fnc達成率(string strURKEI, string strYOSAN)
+		{
+			//***********************************************************************
+			//*  名　　称：　達成率を求める
+			//*　関 数 名：　fnc達成率
+			//*  処 理 概要：　　売上／予算(率タイプ 9999 は予算／売上)を "###0.00%" で返す
+			//*  引　　数：　　strURKEI：売上　strYOSAN：予算(桁区切りあり)
+			//*  戻 り 値：　　達成率(どちらか０は "")
+			//***********************************************************************
+			decimal decURKEI = decimal.Parse(strURKEI, System.Globalization.NumberStyles.Number);
+			decimal decYOSAN = decimal.Parse(strYOSAN, System.Globalization.NumberStyles.Number);
+			if (decURKEI == 0 | decYOSAN == 0) {
+				//売上か予算かどちらか０
+				return "";
+			}
+			if (ModH2373MT_Main.gintRituType == 9999) {
+				return Strings.Format(decYOSAN / decURKEI, "###0.00%");
+			}
+			return Strings.Format(decURKEI / decYOSAN, "###0.00%");
+		}
+
+
 		private void GrpHTENPO_Format(object sender, System.EventArgs e)
 		{
 			// The store code label must hold an integer, because the name lookup and the 99999

@@ -374,6 +374,36 @@ namespace H2373MT
 			set { _lblH4S = value; }
 		}
 
+		private GrapeCity.ActiveReports.SectionReportModel.Label Label5
+		{
+			get { return _Label5; }
+			set { _Label5 = value; }
+		}
+
+		private GrapeCity.ActiveReports.SectionReportModel.Label Label6
+		{
+			get { return _Label6; }
+			set { _Label6 = value; }
+		}
+
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtPage
+		{
+			get { return _txtPage; }
+			set { _txtPage = value; }
+		}
+
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtTotalPage
+		{
+			get { return _txtTotalPage; }
+			set { _txtTotalPage = value; }
+		}
+
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblH1
+		{
+			get { return _lblH1; }
+			set { _lblH1 = value; }
+		}
+
 		private GrapeCity.ActiveReports.SectionReportModel.Label lbl13
 		{
 			get { return _lbl13; }
