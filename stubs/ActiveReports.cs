@@ -259,7 +259,7 @@ namespace GrapeCity.ActiveReports.Viewer.Win
 	/// <summary>Shows a document's pages as text, one after another.</summary>
 	public class Viewer : System.Windows.Forms.UserControl
 	{
-		private readonly System.Windows.Forms.TextBox mtxtPages = new System.Windows.Forms.TextBox { Multiline = true, ReadOnly = true, ScrollBars = System.Windows.Forms.ScrollBars.Both, WordWrap = false, Dock = System.Windows.Forms.DockStyle.Fill, Font = new Font(FontFamily.GenericMonospace, 9F) };
+		private readonly System.Windows.Forms.TextBox mtxtPages = new System.Windows.Forms.TextBox { Multiline = true, ReadOnly = true, ScrollBars = System.Windows.Forms.ScrollBars.Both, WordWrap = false, Dock = System.Windows.Forms.DockStyle.Fill, Font = new Font("IPAGothic", 9F) };
 
 		public Viewer()
 		{
@@ -272,6 +272,7 @@ namespace GrapeCity.ActiveReports.Viewer.Win
 			{
 				mtxtPages.Text = string.Join(Environment.NewLine, value.Pages.Select((p, n) =>
 					p.ToString() + "==== " + (n + 1) + " / " + value.Pages.Count + " ====" + Environment.NewLine));
+				mtxtPages.Select(0, 0);
 			}
 		}
 	}

@@ -72,8 +72,8 @@ namespace Frmプリント範囲
 			{
 				if (string.IsNullOrEmpty(udtRadio[i].mstrchkNm1)) continue;
 				int n = i;
-				GroupBox grp = new GroupBox { Text = udtRadio[n].mstrTitle, AutoSize = true };
-				FlowLayoutPanel pnl = new FlowLayoutPanel { AutoSize = true, Dock = DockStyle.Fill };
+				GroupBox grp = new GroupBox { Text = udtRadio[n].mstrTitle, Width = 580, Height = 50 };
+				FlowLayoutPanel pnl = new FlowLayoutPanel { AutoSize = true, Top = 18, Left = 6 };
 				string[] strNm = { udtRadio[n].mstrchkNm1, udtRadio[n].mstrchkNm2, udtRadio[n].mstrchkNm3, udtRadio[n].mstrchkNm4 };
 				for (int k = 0; k < 4 && !string.IsNullOrEmpty(strNm[k]); k++)
 				{
@@ -100,6 +100,8 @@ namespace Frmプリント範囲
 			cntFP.Dock = DockStyle.Bottom;
 			Controls.Add(cntFP);
 			KeyPreview = true;
+			Width = 640;
+			Height = 480;
 			KeyDown += (s, e) => { if (mdicKey.TryGetValue(e.KeyCode, out int intKey)) mSubCommand(intKey); };
 		}
 
