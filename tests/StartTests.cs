@@ -11,7 +11,7 @@ public class StartTests
 {
 	public StartTests()
 	{
-		Fixture.Master("X");
+		Fixture.Master("X"); // the screen's set-up, once
 		ModH2373MT_Main.mcnnMate = new NpgsqlConnection(Environment.GetEnvironmentVariable("H2373MT_TEST_DB"));
 		ModH2373MT_Main.mcnnMate.Open();
 		Execute("DROP TABLE IF EXISTS TENPO_MST, CLASS_MST, URIAGE_YOSAN;" + File.ReadAllText("H2373MT.sql"));
@@ -29,6 +29,16 @@ public class StartTests
 			cmd.CommandText = strSQL;
 			cmd.ExecuteNonQuery();
 		}
+	}
+
+	[Fact]
+	public void Exit_ClosesTheScreen()
+	{
+		bool blnClosing = false;
+		ModH2373MT_Main.gFrmプリント範囲.Show();
+		ModH2373MT_Main.gFrmプリント範囲.FormClosing += (s, e) => { blnClosing = true; e.Cancel = true; };
+		ModH2373MT_Main.gSubCommand処理(ModH2373MT_Main.C_F終了);
+		Assert.True(blnClosing);
 	}
 
 	[Fact]
