@@ -256,23 +256,46 @@ namespace GrapeCity.ActiveReports.Document.Section
 
 namespace GrapeCity.ActiveReports.Viewer.Win
 {
-	/// <summary>Shows a document's pages as text, one after another.</summary>
+	/// <summary>Shows a document's pages as text, one after another, and lists its bookmarks beside
+	/// them; choosing a bookmark shows the start of its page.</summary>
 	public class Viewer : System.Windows.Forms.UserControl
 	{
 		private readonly System.Windows.Forms.TextBox mtxtPages = new System.Windows.Forms.TextBox { Multiline = true, ReadOnly = true, ScrollBars = System.Windows.Forms.ScrollBars.Both, WordWrap = false, Dock = System.Windows.Forms.DockStyle.Fill, Font = new Font("IPAGothic", 9F) };
+		private readonly System.Windows.Forms.ListBox mlstBookmarks = new System.Windows.Forms.ListBox { Dock = System.Windows.Forms.DockStyle.Left, Width = 320, Font = new Font("IPAGothic", 9F) };
+		private readonly List<int> mlstPageStart = new List<int>();
+		private SectionDocument mDocument;
 
 		public Viewer()
 		{
 			Controls.Add(mtxtPages);
+			Controls.Add(mlstBookmarks);
+			mlstBookmarks.SelectedIndexChanged += (s, e) =>
+			{
+				if (mlstBookmarks.SelectedIndex < 0) return;
+				mtxtPages.Select(mtxtPages.TextLength, 0);
+				mtxtPages.ScrollToCaret();
+				mtxtPages.Select(mlstPageStart[mDocument.Bookmarks[mlstBookmarks.SelectedIndex].Value - 1], 0);
+				mtxtPages.ScrollToCaret();
+			};
 		}
 
 		public SectionDocument Document
 		{
 			set
 			{
-				mtxtPages.Text = string.Join(Environment.NewLine, value.Pages.Select((p, n) =>
-					p.ToString() + "==== " + (n + 1) + " / " + value.Pages.Count + " ====" + Environment.NewLine));
+				mDocument = value;
+				StringBuilder sb = new StringBuilder();
+				mlstPageStart.Clear();
+				for (int n = 0; n < value.Pages.Count; n++)
+				{
+					mlstPageStart.Add(sb.Length);
+					sb.Append(value.Pages[n].ToString() + "==== " + (n + 1) + " / " + value.Pages.Count + " ====" + Environment.NewLine + Environment.NewLine);
+				}
+				mtxtPages.Text = sb.ToString();
 				mtxtPages.Select(0, 0);
+				mlstBookmarks.Items.Clear();
+				foreach (var mark in value.Bookmarks)
+					mlstBookmarks.Items.Add(mark.Key + "  P." + mark.Value);
 			}
 		}
 	}
