@@ -272,6 +272,7 @@ namespace GrapeCity.ActiveReports.Viewer.Win
 			mlstBookmarks.SelectedIndexChanged += (s, e) =>
 			{
 				if (mlstBookmarks.SelectedIndex < 0) return;
+				// to the end first, so that scrolling back brings the page's start to the top
 				mtxtPages.Select(mtxtPages.TextLength, 0);
 				mtxtPages.ScrollToCaret();
 				mtxtPages.Select(mlstPageStart[mDocument.Bookmarks[mlstBookmarks.SelectedIndex].Value - 1], 0);
