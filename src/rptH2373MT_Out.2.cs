@@ -49,8 +49,9 @@ namespace H2373MT
 			txtTENPO_KOSU_12.Visible = true;
 			txtTENPO_URKEI_12.Visible = true;
 			txtTENPO_TASSEI_12.Visible = true;
+			txtTENPO_YOSAN_12.Visible = true;
 
-			// Type 4 hides the twelfth-month labels and all six twelfth-month value boxes, for
+			// Type 4 hides the twelfth-month labels and all seven twelfth-month value boxes, for
 			// both the class and store totals.
 			if (ModH2373MT_Main.gint推移Type == 4) {
 				lblH1.Visible = false;
@@ -61,6 +62,7 @@ namespace H2373MT
 				txtTENPO_KOSU_12.Visible = false;
 				txtTENPO_URKEI_12.Visible = false;
 				txtTENPO_TASSEI_12.Visible = false;
+				txtTENPO_YOSAN_12.Visible = false;
 			}
 
 			// These names must match the data field bindings of the report controls and the names

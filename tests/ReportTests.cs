@@ -47,19 +47,6 @@ public class ReportTests
 	}
 
 	[Fact]
-	public void TrendType4_NamesItsOptionAndHidesTheTwelfthMonth_A4PortraitAddsNoBookmarks()
-	{
-		RptH2373MT_Out rpt = Fixture.Run(Fixture.Main((1, 10, 1, 1000, 800)), int推移: 4);
-
-		string[] p = Fixture.Lines(rpt, 0);
-		Assert.Contains("売上予算達成率表(１１ヶ月推移)", p[0]);
-		Assert.Equal(new[] { "02月", "合計" }, Fixture.Row(p, "             売上").Skip(11));
-		Assert.Equal(13, Fixture.Row(p, "衣料").Length);
-		Assert.Equal(13, Fixture.Row(p, "店舗計").Length);
-		Assert.Empty(rpt.Document.Bookmarks);
-	}
-
-	[Fact]
 	public void RateType9999_DividesBudgetBySales_InLinesAndFooter()
 	{
 		RptH2373MT_Out rpt = Fixture.Run(Fixture.Main((1, 10, 1, 1000, 800), (1, 20, 1, 1000, 400)), intRitu: 9999);

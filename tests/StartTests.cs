@@ -76,17 +76,23 @@ public class StartTests
 		Assert.Equal(new[] { 1000m, 300m, 3300m }, new[] { "DKEI_1", "DKEI_6", "DKEI" }.Select(c => Convert.ToDecimal(dtb.Rows[3][c])));
 	}
 
-	[Fact]
-	public void Preview_KeepsTheChoices_AndRunsTheReportOverTheLoadedData()
+	/// <summary>Enters 店舗 1 ～ 2 and 年月 202604 and the options, then previews as 表示 does.</summary>
+	private static RptH2373MT_Out Preview(int intRbn1, int intRbn2, int intRbn3)
 	{
 		ModH2373MT_Main.gSubMaster読込();
 		ModH2373MT_Main.gudt項目Data[ModH2373MT_Main.C_店舗].mstrFrom = "1";
 		ModH2373MT_Main.gudt項目Data[ModH2373MT_Main.C_店舗].mstrTo = "2";
 		ModH2373MT_Main.gudt項目Data[ModH2373MT_Main.C_年月].mstrFrom = "202604";
-		ModH2373MT_Main.gudtラジオボックス項目Data[ModH2373MT_Main.C_ラジオ2].mintChk = 3;
-		ModH2373MT_Main.gudtラジオボックス項目Data[ModH2373MT_Main.C_ラジオ3].mintChk = 2;
+		ModH2373MT_Main.gudtラジオボックス項目Data[ModH2373MT_Main.C_ラジオ1].mintChk = intRbn1;
+		ModH2373MT_Main.gudtラジオボックス項目Data[ModH2373MT_Main.C_ラジオ2].mintChk = intRbn2;
+		ModH2373MT_Main.gudtラジオボックス項目Data[ModH2373MT_Main.C_ラジオ3].mintChk = intRbn3;
+		return ModH2373MT_Main.gFnc帳票作成();
+	}
 
-		RptH2373MT_Out rpt = ModH2373MT_Main.gFnc帳票作成();
+	[Fact]
+	public void Preview_KeepsTheChoices_AndRunsTheReportOverTheLoadedData()
+	{
+		RptH2373MT_Out rpt = Preview(1, 3, 2);
 
 		Assert.Equal(new[] { 3, 9999 }, new[] { ModH2373MT_Main.gint推移Type, ModH2373MT_Main.gintRituType });
 		Assert.Equal("202703", ModH2373MT_Main.gudt項目Data[ModH2373MT_Main.C_年月].mstrTo);
@@ -96,5 +102,22 @@ public class StartTests
 		Assert.Equal(new[] { "衣料", "1,000", "0" }, Fixture.Row(p, "衣料").Take(3));
 		Assert.Equal(new[] { "2,000", "3,000" }, Fixture.Row(p, "衣料").Skip(12));
 		Assert.Equal("80.00%", p[Array.FindIndex(p, s => s.StartsWith("衣料")) + 1].Trim().Split(' ')[0]);
+	}
+
+	[Fact]
+	public void TrendType4_NamesItsOptionAndLeavesOutTheTwelfthMonth_A4PortraitAddsNoBookmarks()
+	{
+		RptH2373MT_Out rpt = Preview(2, 4, 1);
+
+		Assert.Equal("202702", ModH2373MT_Main.gudt項目Data[ModH2373MT_Main.C_年月].mstrTo);
+		string[] p = Fixture.Lines(rpt, 0);
+		Assert.Contains("売上予算達成率表(１１ヶ月推移)", p[0]);
+		Assert.Equal(new[] { "抽出条件", "店舗", "1", "～2", "年月", "202604", "～202702" }, Fixture.Row(p, "抽出条件"));
+		Assert.Equal(new[] { "02月", "合計" }, Fixture.Row(p, "             売上").Skip(11));
+		Assert.Equal(new[] { "0", "1,000" }, Fixture.Row(p, "衣料").Skip(11));
+		Assert.Equal(new[] { "125.00%", "125.00%" }, p[Array.FindIndex(p, s => s.StartsWith("衣料")) + 1].Split(' ').Where(s => s != ""));
+		Assert.Equal(13, Fixture.Row(p, "店舗計").Length);
+		Assert.Equal(new[] { "0", "800" }, p[Array.FindIndex(p, s => s.StartsWith("店舗計")) + 3].Split(' ').Where(s => s != "").Skip(10));
+		Assert.Empty(rpt.Document.Bookmarks);
 	}
 }
