@@ -583,9 +583,10 @@ namespace H2373MT
             gint推移Type = gintRbn2_type;
             gintRituType = gintRbn3_type == 2 ? 9999 : 1;
             DateTime dtmStart = DateTime.ParseExact(gudt項目Data[C_年月].mstrFrom, "yyyyMM", null);
-            gudt項目Data[C_年月].mstrTo = dtmStart.AddMonths(gint推移Type == 4 ? 10 : 11).ToString("yyyyMM");
+            int intMonths = gint推移Type == 4 ? 11 : 12;
+            gudt項目Data[C_年月].mstrTo = dtmStart.AddMonths(intMonths - 1).ToString("yyyyMM");
             gSubヘッダー設定(dtmStart);
-            gSubMainData取得(int.Parse(gudt項目Data[C_店舗].mstrFrom), int.Parse(gudt項目Data[C_店舗].mstrTo), dtmStart);
+            gSubMainData取得(int.Parse(gudt項目Data[C_店舗].mstrFrom), int.Parse(gudt項目Data[C_店舗].mstrTo), dtmStart, intMonths);
             RptH2373MT_Out rpt = new RptH2373MT_Out();
             rpt.Run();
             return rpt;
@@ -628,14 +629,14 @@ namespace H2373MT
             udtS.mstrHeaderNm13 = "";
         }
 
-        public static void gSubMainData取得(int intTenpoFrom, int intTenpoTo, DateTime dtmStart)
+        public static void gSubMainData取得(int intTenpoFrom, int intTenpoTo, DateTime dtmStart, int intMonths)
         {
             //***********************************************************************
             //*  名　　称：　メインデータ取得
-            //*  処 理 概要：　　店舗範囲の店舗・クラス毎に開始年月から 12ヶ月(１１ヶ月推移は 11ヶ月)
-            //*                  の数量・売上・予算と合計を取得し、続けて全店のクラス毎(店舗 99999)
-            //*                  を取得する
+            //*  処 理 概要：　　店舗範囲の店舗・クラス毎に開始年月から intMonths ヶ月の数量・売上・
+            //*                  予算と合計を取得し、続けて全店のクラス毎(店舗 99999)を取得する
             //*  引　　数：　　intTenpoFrom/To：店舗範囲　dtmStart：開始年月(1ヶ月目)
+            //*                intMonths：月数(12、１１ヶ月推移は 11)
             //*  処理説明：    売上か予算のある行のみ、店舗・クラス順
             //***********************************************************************
             string strCols = "";
@@ -652,7 +653,7 @@ namespace H2373MT
                 + " FROM URIAGE_YOSAN WHERE TENPO BETWEEN @p1 AND @p2) U"
                 + " WHERE N BETWEEN 1 AND @p4 GROUP BY GROUPING SETS ((TENPO, CLASS), (CLASS))"
                 + " HAVING SUM(DKEI) <> 0 OR SUM(YOSAN) <> 0 ORDER BY 1, 2",
-                intTenpoFrom, intTenpoTo, dtmStart.Year * 12 + dtmStart.Month, gint推移Type == 4 ? 11 : 12);
+                intTenpoFrom, intTenpoTo, dtmStart.Year * 12 + dtmStart.Month, intMonths);
         }
 
     }

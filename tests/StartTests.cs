@@ -66,7 +66,7 @@ public class StartTests
 	[Fact]
 	public void MainData_PlacesTwelveMonthsFromTheStart_PerStoreAndClassInRange_ThenAllStores()
 	{
-		ModH2373MT_Main.gSubMainData取得(1, 2, new DateTime(2026, 4, 1));
+		ModH2373MT_Main.gSubMainData取得(1, 2, new DateTime(2026, 4, 1), 12);
 		DataTable dtb = ModH2373MT_Main.gdtbMain;
 		Assert.Equal(new[] { "1/10", "2/10", "2/20", "99999/10", "99999/20" }, dtb.Rows.Cast<DataRow>().Select(r => r["TENPO"] + "/" + r["CLASS"]));
 		DataRow dr = dtb.Rows[0];
