@@ -106,21 +106,23 @@ namespace GrapeCity.ActiveReports
 			msngY = 0;
 		}
 
-		private void Print(Section section)
+		/// <summary>blnBind false: the controls keep their values, as the group header repeated on a
+		/// new page does (a footer is printed after the next group's row has been fetched).</summary>
+		private void Print(Section section, bool blnBind = true)
 		{
 			if (section == null) return;
 			foreach (ARControl c in section.Controls)
 			{
 				if (c is TextBox t && t.SummaryType == SummaryType.SubTotal)
 					c.Text = (mdicSum.TryGetValue(c, out decimal d) ? d : 0).ToString(t.OutputFormat);
-				else if (!string.IsNullOrEmpty(c.DataField))
+				else if (blnBind && !string.IsNullOrEmpty(c.DataField))
 					c.Text = Convert.ToString(Fields[c.DataField].Value);
 			}
 			section.OnFormat();
 			if (section != mGroupHeader && msngY + section.Height > PageHeight)
 			{
 				NewPage();
-				Print(mGroupHeader);
+				Print(mGroupHeader, false);
 			}
 			int intPage = Document.Pages.Count - 1;
 			foreach (string strMark in section.Bookmarks)

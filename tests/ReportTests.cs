@@ -79,6 +79,9 @@ public class ReportTests
 		Assert.Equal(new[] { "店舗", "1", "本店" }, Fixture.Row(Fixture.Lines(rpt, 1), "店舗 "));
 		Assert.Matches(@"P\.\s+1/ 1$", Fixture.Lines(rpt, 2)[0]);
 
+		rpt = Fixture.Run(Fixture.Main(rows.Skip(1).ToArray())); // eight lines: the footer alone on page 2
+		Assert.Equal(new[] { "店舗", "1", "本店" }, Fixture.Row(Fixture.Lines(rpt, 1), "店舗 "));
+
 		rpt = Fixture.Run(Fixture.Main(rows), intTotalPage: 1);
 		Assert.Matches(@"\s\s P\.3$", Fixture.Lines(rpt, 2)[0]);
 	}
