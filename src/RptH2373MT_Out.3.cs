@@ -297,8 +297,8 @@ namespace H2373MT
 				// bookmark tree.
 				Detail.AddBookmark(("(店舗 :" + txtTENPO_KEY.Text + ")") + lblH_TENPO_NM.Text + "\\" + ("(クラス :" + txtClass_CD.Text + ")" + txtClass_NM.Text));
 			}
-			// Even rows are shaded WhiteSmoke and odd rows are left White. The counter i is never
-			// reset in the code shown, so the alternation runs on across store groups.
+			// Even rows are shaded WhiteSmoke and odd rows are left White. The counter i is reset
+			// only in DataInitialize, so the alternation runs on across store groups.
 			if (i % 2 == 0)
 			{
 				Detail.BackColor = System.Drawing.Color.WhiteSmoke;

@@ -23,8 +23,8 @@ namespace H2373MT
 		private DataRow RowM;
 		#region ActiveReport Designer で設置したコントロールを宣言する
 		/// <summary>
-		/// The _lblH* labels run from 1 to 18, and 4 to 13 also have an "S" partner declared
-		/// further down. Renaming or removing one means changing both the designer layout and this
+		/// The _lblH* labels run from 1 to 18, and 1 to 13 also have an "S" partner declared
+		/// here. Renaming or removing one means changing both the designer layout and this
 		/// declaration.
 		/// </summary>
 		private GrapeCity.ActiveReports.SectionReportModel.Label _lblH13S;
