@@ -13,11 +13,11 @@ namespace H2373MT
 	/// </summary>
 	public partial class RptH2373MT_Out : GrapeCity.ActiveReports.SectionReport
 	{
-        private void RptMT2303_Out_DataInitialize(System.Object sender, System.EventArgs e)
+        private void RptH2373MT_Out_DataInitialize(System.Object sender, System.EventArgs e)
 		{
 			//***********************************************************************
 			//*  名　　称：　ページヘッダタイトルを設定する
-			//*　関 数 名：　RptMT2303_Out_DataInitialize
+			//*　関 数 名：　RptH2373MT_Out_DataInitialize
 			//*  処 理 概要：　　ページヘッダタイトルをプレビュー画面で設定する
 			//*  引　　数：　　Nothing
 			//*  戻 り 値：　　Nothing

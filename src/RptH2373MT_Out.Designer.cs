@@ -247,8 +247,8 @@ namespace H2373MT
 			Sections.Add(GrpHTENPO);
 			Sections.Add(Detail);
 			Sections.Add(GrpFTENPO);
-			DataInitialize += new System.EventHandler(RptMT2303_Out_DataInitialize);
-			FetchData += new System.EventHandler<FetchEventArgs>(RptMT2303_Out2_FetchData);
+			DataInitialize += new System.EventHandler(RptH2373MT_Out_DataInitialize);
+			FetchData += new System.EventHandler<FetchEventArgs>(RptH2373MT_Out_FetchData);
 		}
 
 		private static GrapeCity.ActiveReports.SectionReportModel.Label mFncLabel(GrapeCity.ActiveReports.SectionReportModel.Section objSection, string strText, float sngLeft, float sngTop, float sngWidth, TextAlignment intAlign = TextAlignment.Left)

@@ -10,7 +10,7 @@ namespace H2373MT
 		/// false only after every field is filled and the counter has moved on, so the engine
 		/// prints exactly rows 0 through mintDitailMax - 1.
 		/// </summary>
-		private void RptMT2303_Out2_FetchData(object sender, FetchEventArgs eArgs)
+		private void RptH2373MT_Out_FetchData(object sender, FetchEventArgs eArgs)
 		{
 			int totalColumns = ModH2373MT_Main.gdtbMain.Columns.Count;
 
