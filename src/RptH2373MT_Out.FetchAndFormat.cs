@@ -12,8 +12,6 @@ namespace H2373MT
 		/// </summary>
 		private void RptH2373MT_Out_FetchData(object sender, FetchEventArgs eArgs)
 		{
-			int totalColumns = ModH2373MT_Main.gdtbMain.Columns.Count;
-
 			//==========================================================
 			//出力処理
 			//==========================================================
