@@ -131,21 +131,20 @@ namespace H2373MT
 			i = 0;
 
 			Frmプリント範囲.mFrmプリント範囲.チェックボックス項目[] udtRadioItems = ModH2373MT_Main.gudtラジオボックス項目Data;
-			// Index 2 of the radio item data holds the trend option names; types 1 to 4 use names
-			// 1 to 4, and any other type leaves TITLE unset.
-			int intRadioIndex = 2;
+			// Radio group C_ラジオ2 holds the trend option names; types 1 to 4 use names 1 to 4, and
+			// any other type leaves TITLE unset.
 			switch (ModH2373MT_Main.gint推移Type) {
 				case 1:
-					Fields["TITLE"].Value = ModH2373MT_Main.gHeaderTitle + "(" + Strings.Trim(udtRadioItems[intRadioIndex].mstrchkNm1) + ")";
+					Fields["TITLE"].Value = ModH2373MT_Main.gHeaderTitle + "(" + Strings.Trim(udtRadioItems[ModH2373MT_Main.C_ラジオ2].mstrchkNm1) + ")";
 					break;
 				case 2:
-					Fields["TITLE"].Value = ModH2373MT_Main.gHeaderTitle + "(" + Strings.Trim(udtRadioItems[intRadioIndex].mstrchkNm2) + ")";
+					Fields["TITLE"].Value = ModH2373MT_Main.gHeaderTitle + "(" + Strings.Trim(udtRadioItems[ModH2373MT_Main.C_ラジオ2].mstrchkNm2) + ")";
 					break;
 				case 3:
-					Fields["TITLE"].Value = ModH2373MT_Main.gHeaderTitle + "(" + Strings.Trim(udtRadioItems[intRadioIndex].mstrchkNm3) + ")";
+					Fields["TITLE"].Value = ModH2373MT_Main.gHeaderTitle + "(" + Strings.Trim(udtRadioItems[ModH2373MT_Main.C_ラジオ2].mstrchkNm3) + ")";
 					break;
 				case 4:
-					Fields["TITLE"].Value = ModH2373MT_Main.gHeaderTitle + "(" + Strings.Trim(udtRadioItems[intRadioIndex].mstrchkNm4) + ")";
+					Fields["TITLE"].Value = ModH2373MT_Main.gHeaderTitle + "(" + Strings.Trim(udtRadioItems[ModH2373MT_Main.C_ラジオ2].mstrchkNm4) + ")";
 					break;
 			}
 			Fields["PGMID"].Value = ModH2373MT_Main.gstrPGMID;
