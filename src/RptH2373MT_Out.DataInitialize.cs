@@ -128,7 +128,7 @@ namespace H2373MT
 			Fields.Add("YOSAN_12");
 			Fields.Add("YOSAN");
 			// The counter is reset before the data rows are read.
-			i = 0;
+			mint明細Count = 0;
 
 			Frmプリント範囲.mFrmプリント範囲.チェックボックス項目[] udtRadioItems = ModH2373MT_Main.gudtラジオボックス項目Data;
 			// Radio group C_ラジオ2 holds the trend option names; types 1 to 4 use names 1 to 4, and

@@ -295,9 +295,9 @@ namespace H2373MT
 				// bookmark tree.
 				Detail.AddBookmark(("(店舗 :" + txtTENPO_KEY.Text + ")") + lblH_TENPO_NM.Text + "\\" + ("(クラス :" + txtClass_CD.Text + ")" + txtClass_NM.Text));
 			}
-			// Even rows are shaded WhiteSmoke and odd rows are left White. The counter i is reset
-			// only in DataInitialize, so the alternation runs on across store groups.
-			if (i % 2 == 0)
+			// Even rows are shaded WhiteSmoke and odd rows are left White. The counter mint明細Count is
+			// reset only in DataInitialize, so the alternation runs on across store groups.
+			if (mint明細Count % 2 == 0)
 			{
 				Detail.BackColor = System.Drawing.Color.WhiteSmoke;
 			}
@@ -305,7 +305,7 @@ namespace H2373MT
 			{
 				Detail.BackColor = System.Drawing.Color.White;
 			}
-			i = i + 1;
+			mint明細Count = mint明細Count + 1;
 		}
 
 

@@ -11,7 +11,7 @@ namespace H2373MT
 		/// report.
 		/// </summary>
 		private int mintI;
-		private int i;
+		private int mint明細Count;
 		/// <summary>
 		/// Like the other counters, this starts at 0 until the report's code assigns it.
 		/// </summary>
